@@ -1005,7 +1005,7 @@ public class MyGameManager : MonoBehaviour {
 
 			ScoreAnim.gameObject.SetActive (true);
 			ScoreAnim.text = "+" + score.ToString ();
-			CancelInvoke ();
+			CancelInvoke ("offscoreanim");
 			Invoke ("offscoreanim", 2);
 
 			prevScoreTimes += 1;
@@ -1022,10 +1022,10 @@ public class MyGameManager : MonoBehaviour {
 			ScoreAnim.gameObject.SetActive (false);
 			ScoreAnim.gameObject.SetActive (true);
 			ScoreAnim.text = "+" + score.ToString ();
-			CancelInvoke ();
+			CancelInvoke ("offscoreanim");
 			Invoke ("offscoreanim", 2);
 
-			prevScoreTimes = 0;
+			prevScoreTimes = 1;
 			ScoreTimes.text = string.Empty;
 			ScoreTimes.gameObject.SetActive (false);
 
