@@ -30,13 +30,13 @@ public static class Game
         return 0.99m;
     }
 
-    // The first scene's objects that live across scenes, the store's prices, then the menu scene.
+    // The first scene's objects that live across scenes, the store's prices (where none is set), then the menu scene.
     public static void Launch()
     {
         Scenes.Register();
         traced = 0;
         foreach (FieldInfo f in typeof(INAPP).GetFields(BindingFlags.Public | BindingFlags.Static))
-            if (f.FieldType == typeof(string) && !f.Name.StartsWith("kProductID"))
+            if (f.FieldType == typeof(string) && !f.Name.StartsWith("kProductID") && !StoreService.HasPrice((string)f.GetValue(null)))
                 StoreService.SetPrice((string)f.GetValue(null), Price((string)f.GetValue(null)));
         new GameObject("INAPP").AddComponent<INAPP>();
         new GameObject("GoogleMobileAdsDemoScript").AddComponent<GoogleMobileAdsDemoScript>();
@@ -123,22 +123,24 @@ public static class Game
             MethodInfo method = type.GetMethod(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
             if (target == null || method == null)
                 continue;
-            if (Scenes.Buttons.TryGetValue(arg == null ? name : name + " " + arg, out GameObject button) && !Scenes.Clickable(button))
-                return new[] { button.name + " is not clickable" };
             ParameterInfo[] parameters = method.GetParameters();
-            object[] values = new object[parameters.Length];
+            bool button = parameters.Length == 0 ? !name.StartsWith("Give") && !Scenes.NotButtons.Contains(name)
+                : Scenes.Values.TryGetValue(name, out string[] values) && values.Contains(arg);
+            if (!button)
+                return new[] { "no button calls " + name + (arg == null ? "" : " " + arg) };
+            if (Scenes.Buttons.TryGetValue(arg == null ? name : name + " " + arg, out GameObject clicked) && !Scenes.Clickable(clicked))
+                return new[] { clicked.name + " is not clickable" };
+            object[] arguments = new object[parameters.Length];
             if (parameters.Length == 0)
                 EventSystem.current.SetSelectedGameObject(arg == null ? null : PlayerLoop.Objects.FirstOrDefault(o => o.name == arg && o.activeInHierarchy));
-            else if (arg == null)
-                return new[] { name + " needs a value" };
             else
-                values[0] = Convert.ChangeType(arg, parameters[0].ParameterType, CultureInfo.InvariantCulture);
+                arguments[0] = Convert.ChangeType(arg, parameters[0].ParameterType, CultureInfo.InvariantCulture);
             Exception failure = null;
             Frames(1, () =>
             {
                 try
                 {
-                    method.Invoke(target, values);
+                    method.Invoke(target, arguments);
                 }
                 catch (TargetInvocationException e)
                 {

@@ -11,8 +11,32 @@ public static class Scenes
     // Buttons whose click a handler stands for, as "Handler" or "Handler argument": a hidden button or one that is
     // not interactable can't be clicked.
     public static readonly Dictionary<string, GameObject> Buttons = new Dictionary<string, GameObject>();
-    public static readonly List<Material> Materials = new List<Material>();
     public static readonly float[] Times = { 120, 180, 240, 300, 360, 420, 480, -2 };
+
+    // The values the scenes' buttons pass to a handler with a parameter; no button passes any other.
+    public static readonly Dictionary<string, string[]> Values = new Dictionary<string, string[]>
+    {
+        { "TimeClicked", Array.ConvertAll(Times, t => t.ToString()) }, { "TimeClicked2", new[] { "-2" } },
+        { "IsFreemode", new[] { "1", "2" } }, { "BehaveClicked", Range(4) }, { "ClaimClic", Range(8) },
+        { "RateStarsClicked", Range(5) }, { "ColorClicked", Range(17) }, { "GraphicsQualityFunction", Range(3) },
+        { "ControlsFucntion", Range(3) }, { "GearBoxFunction", Range(2) },
+    };
+
+    // Public methods that answer the store, the ads or the game itself, not a button.
+    public static readonly HashSet<string> NotButtons = new HashSet<string>
+    {
+        "Completed", "DoublecashGiver", "CashAdjustment",
+    };
+
+    static string[] Range(int count)
+    {
+        string[] values = new string[count];
+        for (int i = 0; i < count; i++)
+            values[i] = i.ToString();
+        return values;
+    }
+
+    public static readonly List<Material> Materials = new List<Material>();
     static readonly string[] WheelTags = { "FL", "FR", "RL", "RR" };
 
     static readonly Dictionary<string, int> Sizes = new Dictionary<string, int>

@@ -236,10 +236,15 @@ public class MenuJobs
     [Fact]
     public void MenuPrices()
     {
-        Launch();
-        Assert.Equal("$0.99", Text("localpricesPlaces[0]"));
-        Assert.Equal("$9.99", Text("localpricesPlaces[23]"));
-        Assert.All(Menu.localpricesPlaces, t => Assert.StartsWith("$", t.text));
+        string[] products = typeof(INAPP).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static).Where(f => f.FieldType == typeof(string) && !f.Name.StartsWith("kProductID"))
+            .Select(f => (string)f.GetValue(null)).ToArray();
+        Launch(() =>
+        {
+            for (int i = 0; i < products.Length; i++)
+                UnityEngine.Purchasing.StoreService.SetPrice(products[i], i + 0.49m);
+        });
+        Assert.Equal(31, products.Length);
+        Assert.Equal(Enumerable.Range(0, 31).Select(i => "$" + i + ".49"), Menu.localpricesPlaces.Select(t => t.text));
         Assert.All(Menu.localpricesPlaces, t => Assert.True(t.resizeTextForBestFit));
     }
 

@@ -8,19 +8,17 @@ public class RCC_Settings
 {
     public enum BehaviorType
     {
-        Simulator,
-        Racing,
-        SemiArcade,
         Drift,
-        Fun,
         Custom,
+        SemiArcade,
+        Fun,
     }
 
     public static RCC_Settings instance { get; } = new RCC_Settings();
 
     public bool useAccelerometerForSteering;
     public bool useSteeringWheelForSteering;
-    public BehaviorType behaviorType = BehaviorType.Simulator;
+    public BehaviorType behaviorType;
 }
 
 public class RCC_CarControllerV3 : MonoBehaviour

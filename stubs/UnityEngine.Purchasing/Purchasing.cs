@@ -171,6 +171,11 @@ namespace UnityEngine.Purchasing
             prices[productId] = price;
         }
 
+        public static bool HasPrice(string productId)
+        {
+            return prices.ContainsKey(productId);
+        }
+
         // Only the tests reach this: nothing in the game, the host or its input can approve a purchase.
         internal static void ApprovePurchases(bool approve)
         {

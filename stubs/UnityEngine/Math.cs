@@ -43,11 +43,6 @@ namespace UnityEngine
             return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
         }
 
-        public static Vector3 operator *(Vector3 a, float d)
-        {
-            return new Vector3(a.x * d, a.y * d, a.z * d);
-        }
-
         public override string ToString()
         {
             return string.Format(CultureInfo.InvariantCulture, "({0:F2}, {1:F2}, {2:F2})", x, y, z);
@@ -86,11 +81,6 @@ namespace UnityEngine
             return Axis(euler.y, 0, 1, 0) * Axis(euler.x, 1, 0, 0) * Axis(euler.z, 0, 0, 1);
         }
 
-        public static Quaternion Euler(float x, float y, float z)
-        {
-            return Euler(new Vector3(x, y, z));
-        }
-
         public static Quaternion Inverse(Quaternion q)
         {
             float n = q.x * q.x + q.y * q.y + q.z * q.z + q.w * q.w;
@@ -101,7 +91,7 @@ namespace UnityEngine
         {
             float d = (float)(radians * 180 / Math.PI) % 360;
             d = d < 0 ? d + 360 : d;
-            return d >= 359.999f ? 0 : d;
+            return d >= 359.999f || d == 0 ? 0 : d;
         }
 
         public Vector3 eulerAngles

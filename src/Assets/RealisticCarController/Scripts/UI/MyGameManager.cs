@@ -1119,6 +1119,16 @@ public class MyGameManager : MonoBehaviour {
 		PlayerPrefs.SetInt ("Car4", 1);
 		PlayerPrefs.SetInt ("Car5", 1);
 		PlayerPrefs.SetInt ("Car6", 1);
+		PlayerPrefs.SetInt ("Car7", 1);
+		PlayerPrefs.SetInt ("Car8", 1);
+		PlayerPrefs.SetInt ("Car9", 1);
+		PlayerPrefs.SetInt ("Car10", 1);
+		PlayerPrefs.SetInt ("Car11", 1);
+		PlayerPrefs.SetInt ("Car12", 1);
+		PlayerPrefs.SetInt ("Car13", 1);
+		PlayerPrefs.SetInt ("Car14", 1);
+		PlayerPrefs.SetInt ("Car15", 1);
+		PlayerPrefs.SetInt ("Car16", 1);
 
 		PlayerPrefs.SetInt ("freesuspension", 1);
 		PlayerPrefs.SetInt ("freewheels", 1);
@@ -1144,6 +1154,16 @@ public class MyGameManager : MonoBehaviour {
 		PlayerPrefs.SetInt ("Car4", 1);
 		PlayerPrefs.SetInt ("Car5", 1);
 		PlayerPrefs.SetInt ("Car6", 1);
+		PlayerPrefs.SetInt ("Car7", 1);
+		PlayerPrefs.SetInt ("Car8", 1);
+		PlayerPrefs.SetInt ("Car9", 1);
+		PlayerPrefs.SetInt ("Car10", 1);
+		PlayerPrefs.SetInt ("Car11", 1);
+		PlayerPrefs.SetInt ("Car12", 1);
+		PlayerPrefs.SetInt ("Car13", 1);
+		PlayerPrefs.SetInt ("Car14", 1);
+		PlayerPrefs.SetInt ("Car15", 1);
+		PlayerPrefs.SetInt ("Car16", 1);
 
 		PlayerPrefs.SetInt ("NoADS", 1);
 
