@@ -81,7 +81,6 @@ public static class Game
         catch (Exception e)
         {
             output.Add("exception: " + e.GetType().Name + ": " + e.Message);
-            if (Environment.GetEnvironmentVariable("HOST_DEBUG") != null) output.Add(e.ToString());
         }
         output.AddRange(Changes(loads != PlayerLoop.ScenesLoaded));
         return output;

@@ -16,7 +16,7 @@ public static class Scenes
     // The values the scenes' buttons pass to a handler with a parameter; no button passes any other.
     public static readonly Dictionary<string, string[]> Values = new Dictionary<string, string[]>
     {
-        { "TimeClicked", Array.ConvertAll(Times, t => t.ToString()) }, { "TimeClicked2", new[] { "-2" } },
+        { "TimeClicked", Array.ConvertAll(Times, t => t.ToString(System.Globalization.CultureInfo.InvariantCulture)) }, { "TimeClicked2", new[] { "-2" } },
         { "IsFreemode", new[] { "1", "2" } }, { "BehaveClicked", Range(4) }, { "ClaimClic", Range(8) },
         { "RateStarsClicked", Range(5) }, { "ColorClicked", Range(17) }, { "GraphicsQualityFunction", Range(3) },
         { "ControlsFucntion", Range(3) }, { "GearBoxFunction", Range(2) },
@@ -109,7 +109,7 @@ public static class Scenes
         for (int i = 0; i < 8; i++)
         {
             menu.TimeButtons[i].interactable = false;
-            Buttons["TimeClicked " + Times[i]] = menu.TimeButtons[i].gameObject;
+            Buttons["TimeClicked " + Values["TimeClicked"][i]] = menu.TimeButtons[i].gameObject;
             Buttons["ClaimClic " + i] = menu.DailyRewardButtons[i].gameObject;
         }
         for (int i = 0; i < 4; i++)

@@ -405,7 +405,7 @@ public class GameplayJobs
     {
         Launch();
         ToGameplay();
-        Do("wait 2", "PauseClicked");
+        Assert.Contains("log: interstitial ad shown", Do("wait 2", "PauseClicked"));
         Assert.True(On("PausePanel") && !On("ControlButtons") && On("GearBox"));
         Assert.True(AudioListener.pause);
         Assert.Equal(0, Time.timeScale);
