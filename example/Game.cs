@@ -36,8 +36,11 @@ public static class Game
         Scenes.Register();
         traced = 0;
         foreach (FieldInfo f in typeof(INAPP).GetFields(BindingFlags.Public | BindingFlags.Static))
-            if (f.FieldType == typeof(string) && !f.Name.StartsWith("kProductID") && !StoreService.HasPrice((string)f.GetValue(null)))
-                StoreService.SetPrice((string)f.GetValue(null), Price((string)f.GetValue(null)));
+        {
+            string product = f.GetValue(null) as string;
+            if (product != null && !f.Name.StartsWith("kProductID") && !StoreService.HasPrice(product))
+                StoreService.SetPrice(product, Price(product));
+        }
         new GameObject("INAPP").AddComponent<INAPP>();
         new GameObject("GoogleMobileAdsDemoScript").AddComponent<GoogleMobileAdsDemoScript>();
         shown = Snapshot();

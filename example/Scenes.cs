@@ -99,7 +99,7 @@ public static class Scenes
         for (int i = 0; i < 16; i++)
             prices[i] = i * 10000;
         menu.CarPrices = prices;
-        Fill(menu, 16, 31);
+        Fill(menu, 31);
         menu.CamPos1.position = new Vector3(0, 2, -6);
         menu.CamPos2.position = new Vector3(6, 2, 0);
         menu.CamPos3.position = new Vector3(0, 3, 6);
@@ -129,7 +129,7 @@ public static class Scenes
     {
         Buttons.Clear();
         MyGameManager game = new GameObject("MyGameManager").AddComponent<MyGameManager>();
-        Fill(game, 16, 4);
+        Fill(game, 4);
         game.PlaceofCar.position = new Vector3(0, 0.5f, 100);
         game.PlaceofCar.eulerAngles = new Vector3(0, 90, 0);
         game.InnerCamera.SetParent(game.CarCamera.transform, false);
@@ -170,7 +170,7 @@ public static class Scenes
 
     // Fills every public or [SerializeField] reference field still empty: each its own object named after the
     // field (array items Name[i]), with the component its type asks for.
-    static void Fill(MonoBehaviour script, int perCar, int prices)
+    static void Fill(MonoBehaviour script, int prices)
     {
         foreach (FieldInfo field in script.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
         {
@@ -183,7 +183,7 @@ public static class Scenes
                 continue;
             else if (type.IsArray)
             {
-                int size = field.Name == "localpricesPlaces" ? prices : Sizes.TryGetValue(field.Name, out int n) ? n : perCar;
+                int size = field.Name == "localpricesPlaces" ? prices : Sizes.TryGetValue(field.Name, out int n) ? n : 16;
                 Array items = Array.CreateInstance(type.GetElementType(), size);
                 for (int i = 0; i < size; i++)
                     items.SetValue(Make(type.GetElementType(), field.Name, field.Name + "[" + i + "]", i), i);

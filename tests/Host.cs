@@ -87,11 +87,6 @@ public static class Host
         get { return Game.PlayerCar.GetComponent<RCC_CarControllerV3>(); }
     }
 
-    public static T Field<T>(object script, string name)
-    {
-        return (T)script.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(script);
-    }
-
     public static MyMenu Menu
     {
         get { return UnityEngine.Object.FindObjectOfType<MyMenu>(); }

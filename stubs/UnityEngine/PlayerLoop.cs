@@ -100,7 +100,7 @@ namespace UnityEngine
 
         static MethodInfo Find(Type type, string name, int parameters)
         {
-            string key = type.FullName + "." + name;
+            string key = type.FullName + "." + name + "/" + parameters;
             if (methods.TryGetValue(key, out MethodInfo found))
                 return found;
             for (Type t = type; t != null && found == null; t = t.BaseType)
@@ -111,19 +111,18 @@ namespace UnityEngine
             return found;
         }
 
-        static object Call(MonoBehaviour mb, string name, params object[] args)
+        static void Call(MonoBehaviour mb, string name, params object[] args)
         {
             MethodInfo m = Find(mb.GetType(), name, args.Length);
             if (m == null)
-                return null;
+                return;
             try
             {
-                return m.Invoke(mb, args);
+                m.Invoke(mb, args);
             }
             catch (TargetInvocationException e)
             {
                 System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
-                return null;
             }
         }
 
@@ -164,12 +163,6 @@ namespace UnityEngine
             RunRoutines();
             if (pendingScene >= 0)
                 LoadNow();
-        }
-
-        public static void Run(float seconds)
-        {
-            for (int i = 0; i < Math.Round(seconds / FrameTime) && !QuitRequested; i++)
-                Frame();
         }
 
         public static void SendCollision(GameObject go, Collision collision)
