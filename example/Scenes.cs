@@ -169,7 +169,8 @@ public static class Scenes
     }
 
     // Fills every public or [SerializeField] reference field still empty: each its own object named after the
-    // field (array items Name[i]), with the component its type asks for.
+    // field (array items Name[i]), with the component its type asks for. Arrays not in Sizes are per car (16);
+    // the price texts number prices.
     static void Fill(MonoBehaviour script, int prices)
     {
         foreach (FieldInfo field in script.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
