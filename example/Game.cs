@@ -130,7 +130,8 @@ public static class Game
                 : Scenes.Values.TryGetValue(name, out string[] values) && values.Contains(arg);
             if (!button)
                 return new[] { "no button calls " + name + (arg == null ? "" : " " + arg) };
-            if (Scenes.Buttons.TryGetValue(arg == null ? name : name + " " + arg, out GameObject clicked) && !Scenes.Clickable(clicked))
+            string key = arg == null ? name : name + " " + arg;
+            if (Scenes.Buttons.TryGetValue(key, out GameObject clicked) && !Scenes.Clickable(clicked))
                 return new[] { clicked.name + " is not clickable" };
             object[] arguments = new object[parameters.Length];
             if (parameters.Length == 0)
@@ -143,6 +144,8 @@ public static class Game
                 try
                 {
                     method.Invoke(target, arguments);
+                    if (Scenes.AlsoCalls.TryGetValue(key, out Action also))
+                        also();
                 }
                 catch (TargetInvocationException e)
                 {

@@ -16,7 +16,7 @@ public static class Scenes
     // The values the scenes' buttons pass to a handler with a parameter; no button passes any other.
     public static readonly Dictionary<string, string[]> Values = new Dictionary<string, string[]>
     {
-        { "TimeClicked", Array.ConvertAll(Times, t => t.ToString(System.Globalization.CultureInfo.InvariantCulture)) }, { "TimeClicked2", new[] { "-2" } },
+        { "TimeClicked", Array.ConvertAll(Times, t => t.ToString(System.Globalization.CultureInfo.InvariantCulture)) },
         { "IsFreemode", new[] { "1", "2" } }, { "BehaveClicked", Range(4) }, { "ClaimClic", Range(8) },
         { "RateStarsClicked", Range(5) }, { "ColorClicked", Range(17) }, { "GraphicsQualityFunction", Range(3) },
         { "ControlsFucntion", Range(3) }, { "GearBoxFunction", Range(2) },
@@ -25,7 +25,13 @@ public static class Scenes
     // Public methods that answer the store, the ads or the game itself, not a button.
     public static readonly HashSet<string> NotButtons = new HashSet<string>
     {
-        "Completed", "DoublecashGiver", "CashAdjustment",
+        "Completed", "DoublecashGiver", "CashAdjustment", "ModeToGarage", "TimeToGarage",
+    };
+
+    // Buttons that call a second handler after the first, as the scene wires them.
+    public static readonly Dictionary<string, Action> AlsoCalls = new Dictionary<string, Action>
+    {
+        { "IsFreemode 2", () => UnityEngine.Object.FindObjectOfType<MyMenu>().TimeClicked2(-2) },
     };
 
     static string[] Range(int count)
@@ -114,6 +120,8 @@ public static class Scenes
         }
         for (int i = 0; i < 4; i++)
             Buttons["BehaveClicked " + i] = menu.BehaviourScreen;
+        Buttons["IsFreemode 1"] = menu.ModeScreen;
+        Buttons["IsFreemode 2"] = menu.ModeScreen;
         Buttons["GaragetoBehave"] = menu.ContinueButton;
         Buttons["CarBuyButton"] = menu.BuyButton;
         Buttons["CarRewardAdCall"] = menu.CarRewardButton;

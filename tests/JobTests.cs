@@ -266,7 +266,7 @@ public class MenuJobs
         Assert.Contains("log: interstitial ad shown", output);
         Assert.Contains("log: banner ad hidden", output);
         Do("Gotomenu");
-        Assert.DoesNotContain("log: interstitial ad shown", Do("IsFreemode 2", "MenuToMode", "TimeClicked2 -2", "GaragetoBehave", "BehaveClicked 0"));
+        Assert.DoesNotContain("log: interstitial ad shown", Do("MenuToMode", "IsFreemode 2", "GaragetoBehave", "BehaveClicked 0"));
         Assert.Equal(-2f, PlayerPrefs.GetFloat("Gplaytime"));
         Assert.Equal(2, PlayerPrefs.GetInt("ISFreeMode"));
     }
@@ -328,7 +328,7 @@ public class GameplayJobs
         Assert.Equal("中文", Text("translationtext[0]"));
         Assert.True(On("TimeParent") && !On("SaveQuit") && On("CashParent"));
         Assert.Equal(200, game.InnerCamera.GetComponent<UnityEngine.Camera>().farClipPlane);
-        Do("Gotomenu", "IsFreemode 2", "MenuToMode", "TimeClicked2 -2", "GaragetoBehave", "BehaveClicked 0");
+        Do("Gotomenu", "MenuToMode", "IsFreemode 2", "GaragetoBehave", "BehaveClicked 0");
         Assert.True(!On("TimeParent") && !On("SaveQuit") && !On("CashParent"));
     }
 

@@ -91,7 +91,7 @@ public class MenuRules
         Dictionary<string, string> before = Saved();
         foreach (string product in Products)
             Assert.Contains(Do(product), l => l.Contains("PaymentDeclined"));
-        Do("Give50K", "GiveAllCars", "TimeClicked2 480", "GiveUnlimitedTime");
+        Do("Give50K", "GiveAllCars", "TimeClicked2 -2", "GiveUnlimitedTime");
         Assert.Equal(before, Saved());
         Assert.True(On("BuyButton") && On("Locks[1]"));
         Assert.NotEqual("Free", Text("SusCostPlace"));
