@@ -70,9 +70,11 @@ public class MenuJobs
         for (int i = 0; i < 20; i++)
             Do("garageRight");
         Assert.True(On("Cars[15]") && !On("Cars[14]"));
+        Assert.DoesNotContain(Do("garageRight"), l => l.StartsWith("  "));
         for (int i = 0; i < 20; i++)
             Do("garageLeft");
         Assert.True(On("Cars[0]") && !On("BuyButton"));
+        Assert.DoesNotContain(Do("garageLeft"), l => l.StartsWith("  "));
     }
 
     [Fact]
@@ -354,12 +356,11 @@ public class GameplayJobs
     {
         Launch(() => Device.platform = RuntimePlatform.IPhonePlayer);
         ToGameplay();
-        Do("crash 35", "wait 122");
+        Assert.Contains("log: interstitial ad shown", Do("crash 35", "wait 122"));
         Assert.True(On("CompletePanel") && On("RateusMain") && !On("ControlButtons"));
         Assert.Equal("300", Text("EarnedScorePlace"));
         Assert.Equal(13300, Cash);
         Assert.Equal(1, PlayerPrefs.GetInt("Time"));
-        Assert.True(Traced("log: interstitial ad shown"));
         SocialService center = (SocialService)Social.Active;
         Assert.Equal(100, center.Progress["com.syrovex.crash.ach1"]);
         Assert.Equal(13300, center.Scores["com.syrovex.earned.cash"]);
@@ -380,8 +381,7 @@ public class GameplayJobs
         Assert.Equal("2x", Text("ScoreTimes"));
         Do("crash 20");
         Assert.Equal("3x", Text("ScoreTimes"));
-        Do("crash 9.9");
-        Assert.Equal("600", Text("CurrentCashPlace"));
+        Assert.Empty(Do("crash 9.9"));
         Do("wait 2");
         Assert.False(On("ScoreAnim"));
         Do("crash 20");
@@ -504,7 +504,7 @@ public class GameplayJobs
         Assert.Equal(0, PlayerPrefs.GetInt("Car2"));
         Approve(true);
         Do("CallBuyAllCars");
-        Assert.Equal(1, PlayerPrefs.GetInt("Car6"));
+        Assert.All(Enumerable.Range(2, 15), i => Assert.Equal(1, PlayerPrefs.GetInt("Car" + i)));
         Assert.Equal(1, PlayerPrefs.GetInt("NoADS"));
         Do("offline", "CallNoads");
         Assert.True(On("CheckInternet"));

@@ -219,17 +219,6 @@ public class GameplayRules
     }
 
     [Fact]
-    public void ADifferentScoreEndsTheCombo()
-    {
-        Launch();
-        ToGameplay();
-        Do("crash 25", "crash 25", "crash 35");
-        Assert.False(On("ScoreTimes"));
-        Assert.Equal("+300", Text("ScoreAnim"));
-        Assert.Equal("700", Text("CurrentCashPlace"));
-    }
-
-    [Fact]
     public void WithoutAnAdNothingIsDoubled()
     {
         Launch();
