@@ -96,7 +96,7 @@ public static class Game
             Frames((int)Math.Round(number / PlayerLoop.FrameTime));
         else if (name == "crash" && float.TryParse(arg, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
         {
-            PlayerLoop.SendCollision(PlayerCar, new Collision(null, new Vector3(0, 0, number)));
+            PlayerLoop.SendCollision(PlayerCar, new Collision(new Vector3(0, 0, number)));
             Frames(1);
         }
         else if (name == "flip")

@@ -24,14 +24,11 @@ namespace GoogleMobileAds.Api
 
     public enum AdPosition
     {
-        Top,
         Bottom,
     }
 
     public class Reward : EventArgs
     {
-        public string Type;
-        public double Amount;
     }
 
     public abstract class Ad
@@ -120,7 +117,7 @@ namespace GoogleMobileAds.Api
         public void Show()
         {
             if (Play("rewarded video") && OnAdRewarded != null)
-                OnAdRewarded(this, new Reward { Type = "reward", Amount = 1 });
+                OnAdRewarded(this, new Reward());
         }
     }
 }

@@ -37,7 +37,6 @@ public class RCC_CarControllerV3 : MonoBehaviour
     public AudioClip engineClipOff;
     public AudioClip engineClipIdle;
     public AudioSource engineSoundOn;
-    public AudioSource engineSoundOff;
     public AudioSource engineSoundIdle;
 
     public Transform FrontLeftWheelTransform;
@@ -63,7 +62,6 @@ public class RCC_CarControllerV3 : MonoBehaviour
         RearLeftWheelCollider = MakeWheel("RearLeftWheelCollider", RearLeftWheelTransform);
         RearRightWheelCollider = MakeWheel("RearRightWheelCollider", RearRightWheelTransform);
         engineSoundOn = MakeSound("Engine Sound On");
-        engineSoundOff = MakeSound("Engine Sound Off");
         engineSoundIdle = MakeSound("Engine Sound Idle");
     }
 
@@ -94,7 +92,6 @@ public class RCC_CarControllerV3 : MonoBehaviour
     public void SetAudioClipsofCar()
     {
         engineSoundOn.clip = engineClipOn;
-        engineSoundOff.clip = engineClipOff;
         engineSoundIdle.clip = engineClipIdle;
         if (engineRunning)
             engineSoundIdle.Play();
@@ -139,7 +136,6 @@ public class RCC_CarControllerV3 : MonoBehaviour
 public class RCC_WheelCollider : MonoBehaviour
 {
     public float camber;
-    public Transform wheelModel;
     public WheelCollider wheelCollider;
     public List<ParticleSystem> allWheelParticles = new List<ParticleSystem>();
 
@@ -151,7 +147,6 @@ public class RCC_WheelCollider : MonoBehaviour
 
     internal void Follow(Transform model)
     {
-        wheelModel = model;
         if (model != null)
             transform.position = model.position;
     }

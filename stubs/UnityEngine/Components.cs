@@ -33,7 +33,6 @@ namespace UnityEngine
     public enum LightShadows
     {
         None,
-        Hard,
         Soft,
     }
 
@@ -51,11 +50,6 @@ namespace UnityEngine
     public enum RigidbodyConstraints
     {
         None = 0,
-        FreezePositionX = 2,
-        FreezePositionY = 4,
-        FreezePositionZ = 8,
-        FreezeRotationX = 16,
-        FreezeRotationY = 32,
         FreezeRotationZ = 64,
         FreezePosition = 14,
         FreezeRotation = 112,
@@ -98,13 +92,11 @@ namespace UnityEngine
 
     public class Collision
     {
-        public Collision(GameObject other, Vector3 relativeVelocity)
+        public Collision(Vector3 relativeVelocity)
         {
-            gameObject = other;
             this.relativeVelocity = relativeVelocity;
         }
 
         public Vector3 relativeVelocity { get; }
-        public GameObject gameObject { get; }
     }
 }

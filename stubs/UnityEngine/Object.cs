@@ -80,11 +80,6 @@ namespace UnityEngine
                     go.transform.parent.children.Remove(go.transform);
                 PlayerLoop.Remove(go);
             }
-            else if (obj is Transform t)
-            {
-                Destroy(t.gameObject);
-                return;
-            }
             else if (obj is Component c)
             {
                 c.gameObject.components.Remove(c);
@@ -106,10 +101,6 @@ namespace UnityEngine
         bool active = true;
         public string tag = "Untagged";
         public Transform transform { get; }
-
-        public GameObject() : this("New Game Object")
-        {
-        }
 
         public GameObject(string name, params Type[] components)
         {
@@ -202,33 +193,27 @@ namespace UnityEngine
             get { return owner.transform; }
         }
 
-        public string tag
-        {
-            get { return owner.tag; }
-            set { owner.tag = value; }
-        }
-
         public T GetComponent<T>()
         {
             return owner.GetComponent<T>();
         }
 
-        public T[] GetComponentsInChildren<T>(bool includeInactive = false)
+        public T[] GetComponentsInChildren<T>()
         {
             List<T> found = new List<T>();
-            Collect(transform, includeInactive, found);
+            Collect(transform, found);
             return found.ToArray();
         }
 
-        static void Collect<T>(Transform t, bool includeInactive, List<T> found)
+        static void Collect<T>(Transform t, List<T> found)
         {
-            if (!includeInactive && !t.gameObject.activeInHierarchy)
+            if (!t.gameObject.activeInHierarchy)
                 return;
             foreach (Component c in t.gameObject.components)
                 if (c is T item)
                     found.Add(item);
             foreach (Transform child in t.children)
-                Collect(child, includeInactive, found);
+                Collect(child, found);
         }
     }
 
@@ -257,14 +242,10 @@ namespace UnityEngine
             PlayerLoop.CancelInvokes(this, methodName);
         }
 
-        public Coroutine StartCoroutine(IEnumerator routine)
+        public void StartCoroutine(IEnumerator routine)
         {
-            return PlayerLoop.StartCoroutine(this, routine);
+            PlayerLoop.StartCoroutine(this, routine);
         }
-    }
-
-    public sealed class Coroutine
-    {
     }
 
     public sealed class WaitForSeconds
@@ -290,23 +271,16 @@ namespace UnityEngine
         public Transform parent
         {
             get { return parentTransform; }
-            set { SetParent(value, true); }
         }
 
+        // Keeps the local position and rotation: every caller passes false for worldPositionStays.
         public void SetParent(Transform newParent, bool worldPositionStays)
         {
-            Vector3 worldPosition = position;
-            Quaternion worldRotation = rotation;
             if (parentTransform != null)
                 parentTransform.children.Remove(this);
             parentTransform = newParent;
             if (newParent != null)
                 newParent.children.Add(this);
-            if (worldPositionStays)
-            {
-                position = worldPosition;
-                rotation = worldRotation;
-            }
         }
 
         public Transform root

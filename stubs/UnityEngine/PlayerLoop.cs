@@ -244,11 +244,9 @@ namespace UnityEngine
             }
         }
 
-        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator steps)
+        internal static void StartCoroutine(MonoBehaviour owner, IEnumerator steps)
         {
-            Routine r = new Routine { owner = owner, steps = steps };
-            Step(r);
-            return new Coroutine();
+            Step(new Routine { owner = owner, steps = steps });
         }
 
         static void Step(Routine r)
