@@ -12,8 +12,8 @@ public static class Program
         {
             if (args[i] == "--prefs")
                 prefs = args[i + 1];
-            else if (args[i] == "--platform")
-                Device.platform = Enum.Parse<RuntimePlatform>(args[i + 1], true);
+            else if (args[i] == "--platform" && Enum.TryParse(args[i + 1], true, out RuntimePlatform platform))
+                Device.platform = platform;
             else
             {
                 Console.Error.WriteLine("usage: example [--prefs FILE] [--platform NAME]");
@@ -27,7 +27,7 @@ public static class Program
         string line;
         while (!PlayerLoop.QuitRequested && (line = Console.ReadLine()) != null)
         {
-            if (line.Trim().Length == 0 || line.StartsWith("#"))
+            if (line.Trim().Length == 0 || line.TrimStart().StartsWith("#"))
                 continue;
             Console.WriteLine("> " + line.Trim());
             Print(Game.Run(line));

@@ -1,5 +1,6 @@
 // One short test a job (../shared/JOBS.md), played through the scenes as the example host builds them.
 using System;
+using System.Globalization;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.SocialPlatforms;
@@ -191,6 +192,7 @@ public class MenuJobs
     [Fact]
     public void DailyReward()
     {
+        CultureInfo.CurrentCulture = new CultureInfo("en-US");
         Launch();
         Assert.True(On("RedSignforDailyRewards"));
         Do("MenuToDailyReward", "ClaimClic 0");
@@ -198,6 +200,9 @@ public class MenuJobs
         Assert.False(On("RedSignforDailyRewards"));
         Assert.Contains("DailyRewardButtons[0] is not clickable", Do("ClaimClic 0"));
         Assert.Equal(15000, Cash);
+        CultureInfo.CurrentCulture = new CultureInfo("th-TH");
+        Relaunch();
+        Assert.False(On("RedSignforDailyRewards"));
         Relaunch(() => PlayerPrefs.SetString("PlayDate", Convert.ToString(DateTime.Now.AddDays(-1))));
         Assert.True(On("RedSignforDailyRewards"));
         Do("MenuToDailyReward", "ClaimClic 1");

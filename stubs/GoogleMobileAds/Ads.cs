@@ -33,7 +33,7 @@ namespace GoogleMobileAds.Api
 
     public abstract class Ad
     {
-        bool requested;
+        protected bool requested;
 
         protected static bool Online
         {
@@ -95,6 +95,11 @@ namespace GoogleMobileAds.Api
         public void Show()
         {
             Play("interstitial");
+        }
+
+        public void Destroy()
+        {
+            requested = false;
         }
     }
 

@@ -5,6 +5,7 @@ using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
 using System;
+using System.Globalization;
 
 #if UNITY_ANDROID
 using GooglePlayGames;
@@ -399,7 +400,7 @@ public class MyMenu : MonoBehaviour
             PlayerPrefs.SetInt("Controls", 0);
             PlayerPrefs.SetInt("GBox", 1);
             PlayerPrefs.SetInt("Time", 0);
-            PlayerPrefs.SetString("PlayDate", Convert.ToString(DateTime.Now));
+            PlayerPrefs.SetString("PlayDate", DateTime.Now.ToString("o"));
             PlayerPrefs.SetInt("ClaimValue", 0);
             RedSignforDailyRewards.SetActive(true);
             PlayerPrefs.SetInt("FT", 1);
@@ -549,12 +550,16 @@ public class MyMenu : MonoBehaviour
     public void StartTimeCheck()
     {
         string str2 = PlayerPrefs.GetString("PlayDate");
-        DateTime oldDate = DateTime.Parse(str2);
+        DateTime oldDate;
+        if (!DateTime.TryParseExact(str2, "o", CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind, out oldDate))
+        {
+            DateTime.TryParse(str2, out oldDate);
+        }
         DateTime newDate = DateTime.Now;
 
         if (newDate.Subtract(oldDate).Days >= 1)
         {
-            string str = Convert.ToString(newDate);
+            string str = newDate.ToString("o");
 
             PlayerPrefs.SetString("PlayDate", str);
             PlayerPrefs.SetInt("ClaimValue", PlayerPrefs.GetInt("ClaimValue") + 1);
@@ -1113,6 +1118,7 @@ public class MyMenu : MonoBehaviour
             TempQuat.x = Mathf.Lerp(TempQuat.x, CamPos1.rotation.x, Time.deltaTime * CamChangeSpeed);
             TempQuat.y = Mathf.Lerp(TempQuat.y, CamPos1.rotation.y, Time.deltaTime * CamChangeSpeed);
             TempQuat.z = Mathf.Lerp(TempQuat.z, CamPos1.rotation.z, Time.deltaTime * CamChangeSpeed);
+            TempQuat.w = Mathf.Lerp(TempQuat.w, CamPos1.rotation.w, Time.deltaTime * CamChangeSpeed);
             CameraTransform.rotation = TempQuat;
 
         }

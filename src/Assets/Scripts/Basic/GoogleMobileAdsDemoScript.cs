@@ -63,6 +63,10 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour
 
     void RequestInterstitial()
     {
+        if (interstitial != null)
+        {
+            interstitial.Destroy();
+        }
         interstitial = new InterstitialAd(interstitialId);
         interstitial.LoadAd(new AdRequest.Builder().Build());
     }
