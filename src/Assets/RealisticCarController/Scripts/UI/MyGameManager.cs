@@ -367,18 +367,18 @@ public class MyGameManager : MonoBehaviour {
 		PlayerCar.GetComponent<Rigidbody> ().constraints = RigidbodyConstraints.None;
 		CarCamera.playerCar = PlayerCar.transform.GetComponent<RCC_CarControllerV3>();
 
-		Vector3 carForward = PlayerCar.transform.position;
-		carForward.x = PlaceofCar.position.x;
-		carForward.y = PlaceofCar.position.y;
-		carForward.z = PlaceofCar.position.z;
-		PlayerCar.transform.position = carForward;
+		Vector3 carPosition = PlayerCar.transform.position;
+		carPosition.x = PlaceofCar.position.x;
+		carPosition.y = PlaceofCar.position.y;
+		carPosition.z = PlaceofCar.position.z;
+		PlayerCar.transform.position = carPosition;
 
 
-		Vector3 eresatr = PlayerCar.transform.eulerAngles;
-		eresatr.x = PlaceofCar.eulerAngles.x;
-		eresatr.y = PlaceofCar.eulerAngles.y;
-		eresatr.z = PlaceofCar.eulerAngles.z;
-		PlayerCar.transform.eulerAngles = eresatr;
+		Vector3 carRotation = PlayerCar.transform.eulerAngles;
+		carRotation.x = PlaceofCar.eulerAngles.x;
+		carRotation.y = PlaceofCar.eulerAngles.y;
+		carRotation.z = PlaceofCar.eulerAngles.z;
+		PlayerCar.transform.eulerAngles = carRotation;
 
 
 
@@ -542,7 +542,7 @@ public class MyGameManager : MonoBehaviour {
 		
 		FillingRpm.fillAmount = Mathf.Lerp (FillingRpm.fillAmount,PlayerCarScript.engineRPM/PlayerCarScript.maxEngineRPM, Time.deltaTime*100f);
 
-		RpmValue.text = Mathf.FloorToInt ((PlayerCarScript.engineRPM)).ToString ();
+		RpmValue.text = Mathf.FloorToInt (PlayerCarScript.engineRPM).ToString ();
 
 
 
@@ -1056,7 +1056,6 @@ public class MyGameManager : MonoBehaviour {
 		EarnedScorePlace.text = CurrentScore.ToString();
 
 		CurrentScore = CurrentScore - val;
-		val = 0;
 
 
 		PlayerPrefs.SetInt ("mycash", PlayerPrefs.GetInt ("mycash") + CurrentScore);
