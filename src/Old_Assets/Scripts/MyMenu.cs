@@ -549,19 +549,17 @@ public class MyMenu : MonoBehaviour
     }
     public void StartTimeCheck()
     {
-        string str2 = PlayerPrefs.GetString("PlayDate");
+        string playDate = PlayerPrefs.GetString("PlayDate");
         DateTime oldDate;
-        if (!DateTime.TryParseExact(str2, "o", CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind, out oldDate))
+        if (!DateTime.TryParseExact(playDate, "o", CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind, out oldDate))
         {
-            DateTime.TryParse(str2, out oldDate);
+            DateTime.TryParse(playDate, out oldDate);
         }
         DateTime newDate = DateTime.Now;
 
         if (newDate.Subtract(oldDate).Days >= 1)
         {
-            string str = newDate.ToString("o");
-
-            PlayerPrefs.SetString("PlayDate", str);
+            PlayerPrefs.SetString("PlayDate", newDate.ToString("o"));
             PlayerPrefs.SetInt("ClaimValue", PlayerPrefs.GetInt("ClaimValue") + 1);
             ClaimValue = PlayerPrefs.GetInt("ClaimValue");
             if ((PlayerPrefs.GetInt("ClaimValue") <= 7) && (PlayerPrefs.GetInt("Claimed"+PlayerPrefs.GetInt("ClaimValue")) == 0))
